@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Soap;
-using MyAlarmClock.Weather;
 using System.IO.IsolatedStorage;
 
 namespace MyAlarmClock

@@ -4,10 +4,6 @@ using System.Windows.Forms;
 
 namespace MyAlarmClock
 {
-    public delegate void AlarmClickedHandler(object sender, EventArgs e);
-    public delegate void ContextMenuClickedHandler(object sender, EventArgs e);
-
-
     public partial class AlarmItem : UserControl, IEquatable<AlarmItem>
     {
         private Alarm _usedAlarm;
@@ -166,7 +162,7 @@ namespace MyAlarmClock
                 result += Constants.WeekDayToLongString(next.DayOfWeek);
 
             // For example, 19:05 shows as "07:05:00 PM" in 12-hour mode and "19:05:00" otherwise.
-            if(MainSettings.Instance.ClockSystem == ClockSystems.HLY12)
+            if(MainSettings.Instance.ClockSystem == Constants.ClockSystem.h12)
                 result += String.Format(" at {0}", next.ToString("hh:mm:ss tt"));          
             else
                 result += String.Format(" at {0}", next.ToString("HH:mm:ss"));

@@ -20,7 +20,7 @@ namespace MyAlarmClock
             textBoxMedia.Text = Constants.DefaultAlarmMediaPath;
 
             // Set the format for the time control
-            if (MainSettings.Instance.ClockSystem == ClockSystem.Format12HRS)
+            if (MainSettings.Instance.ClockSystem == Constants.ClockSystem.h12)
             {
                 // The "tt" designator keeps afternoon times distinct when the text is parsed back
                 // on OK; for example 7:30 PM reads "07:30:00 PM" and parses to 19:30.

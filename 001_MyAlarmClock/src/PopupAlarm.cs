@@ -91,7 +91,7 @@ namespace MyAlarmClock
         {
             // The text is set once here so the clock is not blank during the first second before
             // the timer ticks.
-            if (MainSettings.Instance.ClockSystem == MainSettings.SystemType.Type12)
+            if (MainSettings.Instance.ClockSystem == Constants.ClockSystem.h12)
                 labelClock.Text = DateTime.Now.ToString("hh:mm:ss tt");
             else
                 labelClock.Text = DateTime.Now.ToString("HH:mm:ss");
@@ -107,7 +107,7 @@ namespace MyAlarmClock
         /// </summary>
         private void _clockTimer_Tick(object sender, EventArgs e)
         {
-            if (MainSettings.Instance.ClockSystem == MainSettings.SystemType.Type12)
+            if (MainSettings.Instance.ClockSystem == Constants.ClockSystem.h12)
                 labelClock.Text = DateTime.Now.ToString("hh:mm:ss tt");
             else
                 labelClock.Text = DateTime.Now.ToString("HH:mm:ss");

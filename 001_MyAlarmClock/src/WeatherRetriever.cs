@@ -9,7 +9,7 @@ namespace MyAlarmClock
     /// </summary>
     public static class WeatherRetriever
     {
-        private static WeatherData _dataProvider;
+        private static IWeatherData _dataProvider;
         
         public static void Init()
         {

@@ -64,6 +64,33 @@ namespace MyAlarmClock.AlarmSchedules
             return d;
         }
 
+        /// <summary>
+        /// The first ring strictly after the given moment, at the ring time to the second.
+        /// </summary>
+        public DateTime GetNext(DateTime fromDatetime)
+        {
+            if (_eventWeekDays.Count < 1)
+                throw new Exception("Event without days created.");
+
+            DateTime d = fromDatetime.Date.Add(_timeOfDay);
+            if (d <= fromDatetime)
+                d = d.AddDays(1);
+            while (!_eventWeekDays.Contains(d.DayOfWeek))
+                d = d.AddDays(1);
+            return d;
+        }
+
+        /// <summary>
+        /// Every ring after fromDatetime and up to toDatetime, in order.
+        /// </summary>
+        public List<DateTime> GetInstances(DateTime fromDatetime, DateTime toDatetime)
+        {
+            List<DateTime> instances = new List<DateTime>();
+            for (DateTime d = GetNext(fromDatetime); d <= toDatetime; d = GetNext(d))
+                instances.Add(d);
+            return instances;
+        }
+
         public TimeSpan GetTimeOfDay()
         {
             return _timeOfDay;
@@ -87,7 +114,7 @@ namespace MyAlarmClock.AlarmSchedules
             }
 
             d += " at ";
-            if (system == Constants.ClockSystem.Clock12Hour)
+            if (system == Constants.ClockSystem.h12)
             {
                 // 12-hour form: 13:05:00 gives "01:05:00 PM", 12:00 stays 12 PM and 0:00 becomes
                 // 12 AM.
