@@ -22,6 +22,7 @@ namespace Cybevel.Maps
 
 		private void MapProperties_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
 		{
+			MapView.DocumentText = Map.MapHtml;
 		}
 
 		private void MapProperties_SelectedObjectsChanged(object sender, EventArgs e)
