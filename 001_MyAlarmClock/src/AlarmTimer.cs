@@ -22,17 +22,18 @@ namespace MyAlarmClock
             {
                 return;
             }
+            // The old timer is stopped first, so only one pending alarm fires, and none when no
+            // alarm is enabled.
+            if(_toNextAlarm != null)
+            {
+                _toNextAlarm.Stop();
+            }
             _nextAlarm = FindNextAlarm(AlarmsList);
             if (_nextAlarm == null)
                 return;
             // Worked example: an alarm due at 07:00:30 when Now is 07:00:00 gives a 30000 ms
             // interval.
             TimeSpan timeTillNextAlarm = _nextAlarm.GetNextActivation() - DateTime.Now;
-            // The old timer is stopped before being replaced so only one pending alarm fires.
-            if(_toNextAlarm != null)
-            {
-                _toNextAlarm.Stop();
-            }
             _toNextAlarm = new Timer();
             _toNextAlarm.Interval = (int)timeTillNextAlarm.TotalMilliseconds;
             _toNextAlarm.Tick += LoadPopup;

@@ -153,6 +153,7 @@ namespace MyAlarmClock
                 // points at it, because RemoveSelectedAlarm then clears the selection.
                 MainSettings.Instance.AlarmsList.Remove(GetSelectedAlarm());
                 RemoveSelectedAlarm();
+                MainSettings.Instance.Save();
             }
         }
 

@@ -21,7 +21,7 @@ namespace MyAlarmClock
 
             // The designer format "hh:mm:ss" has no AM/PM marker. This must be set before
             // PopulateForm writes the time.
-            if (MainSettings.Instance.ClockSystem == Constants.ClockSystem.Clock12H)
+            if (MainSettings.Instance.ClockSystem == Constants.ClockSystem.h12)
             {
                 this.dateTimePicker1.CustomFormat = "hh:mm:ss tt";
             }
@@ -44,7 +44,7 @@ namespace MyAlarmClock
         private void PopulateForm(Alarm toEdit)
         {
             this.textBoxName.Text = toEdit.Name;
-            this.dateTimePicker1.Text = toEdit.AlarmSchedule.GetTimeOfDay().ToString();
+            this.dateTimePicker1.Value = DateTime.Today.Add(toEdit.AlarmSchedule.GetTimeOfDay());
             this.checkBoxEnabled.Checked = toEdit.Enabled;
 
             // MediaList must hold at least one entry. The designer starts this box checked, so
