@@ -34,8 +34,9 @@ namespace CybevelExample
 			map.Longitude = double.Parse(saved.longitude_e6, CultureInfo.InvariantCulture) / 1e6;
 			Form window = new Form();
 			window.Text = saved.city;
-			window.ClientSize = new System.Drawing.Size(601, 399);
-			window.Controls.Add(new MapGeneratorGUI(map));
+			MapGeneratorGUI gui = new MapGeneratorGUI(map);
+			window.Controls.Add(gui);
+			window.ClientSize = gui.Size;
 			Application.Run(window);
 		}
 	}
