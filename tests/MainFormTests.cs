@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -116,6 +117,41 @@ public class MainFormTests
             Assert.EndsWith("at 07:30:00 PM", Ui.Control<Label>(item, "labelNext").Text);
         });
         Assert.Contains("<DayTime>19:30:00</DayTime>", File.ReadAllText(file));
+    }
+
+    [Fact]
+    public void TwelveHourTimesKeepTheirHalfOfTheDayWhereTheCultureHasNoAmPm()
+    {
+        string file = Ui.NewSettings(Ui.SettingsXml("h12"));
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("tk-TM");
+        string savedNew = null;
+        try
+        {
+            Ui.RunProgram(main =>
+            {
+                Ui.When<NewAlarm>(dialog =>
+                {
+                    Ui.Control<DateTimePicker>(dialog, "dateTimePicker1").Value = DateTime.Today.AddHours(19).AddMinutes(30).AddMilliseconds(250);
+                    Ui.Click(dialog, "buttonOK");
+                });
+                Ui.Command(main, "New alarm");
+                savedNew = File.ReadAllText(file);
+                Ui.When<EditAlarm>(dialog =>
+                {
+                    Ui.Control<DateTimePicker>(dialog, "dateTimePicker1").Value = DateTime.Today.AddHours(20).AddMinutes(15);
+                    Ui.Click(dialog, "buttonOK");
+                });
+                Ui.Select(Ui.Items(main).Single());
+                Ui.Command(main, "Edit");
+            });
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+        Assert.Contains("<DayTime>19:30:00</DayTime>", savedNew);
+        Assert.Contains("<DayTime>20:15:00</DayTime>", File.ReadAllText(file));
     }
 
     [Fact]

@@ -208,10 +208,10 @@ namespace MyAlarmClock
             List<string> fileList = new List<string>();
             fileList.Add(this.textBoxMedia.Text);
             List<DayOfWeek> dayList = GetAlarmDayOfWeek();
-            // The picker text follows the CustomFormat set in the constructor, including AM/PM in
-            // 12-hour mode. Only TimeOfDay is kept; the date part is discarded.
-            DateTime time = DateTime.Parse(this.dateTimePicker1.Text);
-            WeeklyEventSchedule schedule = new WeeklyEventSchedule(dayList, time.TimeOfDay);
+            // The picker's Value holds the time whatever the CustomFormat shows of it. Only the
+            // time of day to the second is kept; the date part is discarded.
+            DateTime time = this.dateTimePicker1.Value;
+            WeeklyEventSchedule schedule = new WeeklyEventSchedule(dayList, new TimeSpan(time.Hour, time.Minute, time.Second));
 
             // Changes go into the Alarm instance passed in, so nothing is written unless OK passes
             // validation. Cancel leaves the alarm untouched.

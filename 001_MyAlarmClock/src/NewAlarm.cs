@@ -22,8 +22,8 @@ namespace MyAlarmClock
             // Set the format for the time control
             if (MainSettings.Instance.ClockSystem == Constants.ClockSystem.h12)
             {
-                // The "tt" designator keeps afternoon times distinct when the text is parsed back
-                // on OK; for example 7:30 PM reads "07:30:00 PM" and parses to 19:30.
+                // The "tt" designator shows which half of the day is set; for example 7:30 PM
+                // reads "07:30:00 PM", and OK keeps the picker's Value, 19:30.
                 dateTimePicker1.CustomFormat = "hh:mm:ss tt";
             }
             else
@@ -175,9 +175,9 @@ namespace MyAlarmClock
             List<string> mediaPaths = new List<string>();
             mediaPaths.Add(textBoxMedia.Text);
             List<DayOfWeek> weekDays = GetAlarmDayOfWeek();
-            // Only the time of day is kept, and the date part is dropped.
-            DateTime time = DateTime.Parse(dateTimePicker1.Text);
-            AlarmSchedules.WeeklyEventSchedule schedule = new AlarmSchedules.WeeklyEventSchedule(weekDays, time.TimeOfDay);
+            // Only the time of day to the second is kept, and the date part is dropped.
+            DateTime time = dateTimePicker1.Value;
+            AlarmSchedules.WeeklyEventSchedule schedule = new AlarmSchedules.WeeklyEventSchedule(weekDays, new TimeSpan(time.Hour, time.Minute, time.Second));
             Alarm alarm = new Alarm(textBoxName.Text, schedule, mediaPaths, checkBoxLoop.Checked, checkBoxWeather.Checked, checkBoxEnabled.Checked);
 
             // Add the new alarm to the list.
