@@ -24,6 +24,7 @@ public class SettingsTests
                 Ui.Control<RadioButton>(dialog, "radioButton12Hour").Checked = true;
                 Ui.Control<NumericUpDown>(dialog, "numericUpDownSnooze").Value = 10;
                 Ui.Control<NumericUpDown>(dialog, "numericUpDownMaxDuration").Value = 45;
+                MainSettings.Instance.FadeDuration = TimeSpan.FromSeconds(45);
                 Ui.Click(dialog, "buttonOK");
             });
             Ui.Command(main, "Settings");
@@ -45,6 +46,9 @@ public class SettingsTests
         string saved = File.ReadAllText(file);
         foreach (string element in new[] { "<WeatherLocation>London</WeatherLocation>", "<CelsiusScale>False</CelsiusScale>", "<ClockSystem>h12</ClockSystem>", "<SnoozeDuration>10</SnoozeDuration>", "<MaxAlarmDuration>45</MaxAlarmDuration>" })
             Assert.Contains(element, saved);
+        TimeSpan fade = TimeSpan.Zero;
+        Ui.RunProgram(main => fade = MainSettings.Instance.FadeDuration);
+        Assert.Equal(TimeSpan.FromSeconds(45), fade);
     }
 
     [Fact]

@@ -121,6 +121,11 @@ namespace MyAlarmClock {
 			snoozeDuration.InnerText = SnoozeDuration.TotalMinutes.ToString();
 			root.AppendChild(snoozeDuration);
 
+			XmlElement fadeDuration = doc.CreateElement("FadeDuration");
+			// Stored as whole seconds, since the default is 30 seconds.
+			fadeDuration.InnerText = FadeDuration.TotalSeconds.ToString();
+			root.AppendChild(fadeDuration);
+
 			XmlElement maxAlarmDuration = doc.CreateElement("MaxAlarmDuration");
 			maxAlarmDuration.InnerText = MaxAlarmDuration.TotalMinutes.ToString();
 			root.AppendChild(maxAlarmDuration);
@@ -194,7 +199,8 @@ namespace MyAlarmClock {
         }
 
         /// <summary>
-        /// A missing file, a missing element or unparsable text all end here and set ErrorLoad.
+        /// A missing file, a missing element other than FadeDuration or unparsable text all end
+        /// here and set ErrorLoad.
         /// </summary>
         public void Load() {
             try{
@@ -214,6 +220,10 @@ namespace MyAlarmClock {
 					// changed; a missing element yields null at [0].
 					SnoozeDuration = new TimeSpan(0, Convert.ToInt32(doc.GetElementsByTagName("SnoozeDuration")[0].InnerText), 0);
 					MaxAlarmDuration = new TimeSpan(0, Convert.ToInt32(doc.GetElementsByTagName("MaxAlarmDuration")[0].InnerText), 0);
+					// A file saved before FadeDuration was written keeps the default.
+					XmlNode fadeDuration = doc.GetElementsByTagName("FadeDuration")[0];
+					if (fadeDuration != null)
+						FadeDuration = new TimeSpan(0, 0, Convert.ToInt32(fadeDuration.InnerText));
 					WeatherLocation = doc.GetElementsByTagName("WeatherLocation")[0].InnerText;
 					CelsiusScale = bool.Parse(doc.GetElementsByTagName("CelsiusScale")[0].InnerText);
 					ClockSystem = (doc.GetElementsByTagName("ClockSystem")[0].InnerText == "h12") ? Constants.ClockSystem.h12 : Constants.ClockSystem.h24;
