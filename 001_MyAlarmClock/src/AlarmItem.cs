@@ -141,6 +141,7 @@ namespace MyAlarmClock
             this.labelSchedule.Text = _usedAlarm.GetScheduleDescription();
             this.NextActivation = _usedAlarm.GetNextActivation();
             this.toolStripMenuItemEnabled.Checked = _usedAlarm.Enabled;
+            this.Enabled = _usedAlarm.Enabled;
         }
 
         private string GenerateNextActivationDescription(DateTime next)

@@ -182,6 +182,7 @@ namespace MyAlarmClock
         public void RemoveSelectedAlarm()
         {
             panelAlarms.Controls.Remove(_selectedItem);
+            _selectedItem.Dispose();
             // With no selection, Edit, Test, Delete and the enable toggle do nothing until another
             // item is clicked.
             _selectedItem = null;

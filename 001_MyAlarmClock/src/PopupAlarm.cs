@@ -207,10 +207,13 @@ namespace MyAlarmClock
                     return;
                 }
             }
-            // The player is closed only once closing is confirmed, so cancelling leaves playback
-            // untouched.
+            // The player and the timers are released only once closing is confirmed, so cancelling
+            // leaves playback and the countdown untouched.
             if (_player != null)
                 _player.Close();
+            _clockTimer.Dispose();
+            if (_snoozeTimer != null)
+                _snoozeTimer.Dispose();
         }
 
         /// <summary>

@@ -446,9 +446,15 @@ namespace Cybevel.WeatherAPI
 			{
 				XmlSerializer ser = new XmlSerializer(this.GetType());
 				System.IO.StreamReader str = new System.IO.StreamReader(path);
-				WeatherData d = (WeatherData)ser.Deserialize(str);
-				str.Close();
-				return d;
+				try
+				{
+					WeatherData d = (WeatherData)ser.Deserialize(str);
+					return d;
+				}
+				finally
+				{
+					str.Close();
+				}
 			}
 			catch (System.IO.IOException e)
 			{
