@@ -144,37 +144,37 @@ namespace MyAlarmClock {
 			root.AppendChild(clockSystem);
 
 			XmlElement alarmListElement = doc.CreateElement("AlarmList");
-			foreach (IAlarm alarmSchedule in AlarmsList) {
+			foreach (IAlarm alarm in AlarmsList) {
 				XmlElement alarmElement = doc.CreateElement("Alarm");
 
 				XmlElement nameElement = doc.CreateElement("Name");
-				nameElement.InnerText = alarmSchedule.Name;
+				nameElement.InnerText = alarm.Name;
 				alarmElement.AppendChild(nameElement);
 
 				XmlElement enabledElement = doc.CreateElement("Enabled");
-				enabledElement.InnerText = alarmSchedule.Enabled.ToString();
+				enabledElement.InnerText = alarm.Enabled.ToString();
 				alarmElement.AppendChild(enabledElement);
 
 				XmlElement loopMediaElement = doc.CreateElement("LoopMedia");
-				loopMediaElement.InnerText = alarmSchedule.LoopMedia.ToString();
+				loopMediaElement.InnerText = alarm.LoopMedia.ToString();
 				alarmElement.AppendChild(loopMediaElement);
 
 				XmlElement showWeatherForecastElement = doc.CreateElement("ShowWeatherForecast");
-				showWeatherForecastElement.InnerText = alarmSchedule.ShowWeatherForecast.ToString();
+				showWeatherForecastElement.InnerText = alarm.ShowWeatherForecast.ToString();
 				alarmElement.AppendChild(showWeatherForecastElement);
 
 				XmlElement alarmScheduleElement = doc.CreateElement("Schedule");
 				XmlAttribute typeAttribute = doc.CreateAttribute("Type");
-				typeAttribute.InnerText = alarmSchedule.AlarmSchedule.GetEventType();
+				typeAttribute.InnerText = alarm.AlarmSchedule.GetEventType();
 				alarmScheduleElement.Attributes.Append(typeAttribute);
 
 				// Load ignores the Type attribute and always rebuilds a WeeklyEventSchedule from
 				// Schedule/DayTime and Schedule/Days/Day, so those children must be written here.
-				alarmSchedule.AlarmSchedule.SerializeToXml(doc, alarmScheduleElement);
+				alarm.AlarmSchedule.SerializeToXml(doc, alarmScheduleElement);
 				alarmElement.AppendChild(alarmScheduleElement);
 
 				XmlElement mediaElement = doc.CreateElement("Media");
-				foreach (string mediaFilePath in alarmSchedule.MediaList) {
+				foreach (string mediaFilePath in alarm.MediaList) {
 					XmlElement pathElement = doc.CreateElement("Path");
 					pathElement.InnerText = mediaFilePath;
 					mediaElement.AppendChild(pathElement);
