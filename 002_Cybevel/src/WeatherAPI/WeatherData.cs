@@ -67,7 +67,6 @@ namespace Cybevel.WeatherAPI
 			_day_of_weekTOMORROW = "";
 			_day_of_weekDAY2 = "";
 			_iconDAY2 = "";
-			_day_of_weekDAY2 = "";
 			_day_of_weekDAY3 = "";
 			_conditionDAY2 = "";
 			_iconDAY3 = "";
@@ -81,9 +80,7 @@ namespace Cybevel.WeatherAPI
 			_lowTOMORROW = 0.00;
 			_highTOMORROW = 0.00;
 			_lowDAY2 = 0.00;
-			_iconDAY2 = "";
 			_lowDAY3 = 0.00;
-			_iconDAY3 = "";
 			_highDAY2 = 0.00;
 			_highDAY3 = 0.00;
 			_temp_f = 0.00;
@@ -113,7 +110,6 @@ namespace Cybevel.WeatherAPI
 			_day_of_weekTOMORROW = "";
 			_day_of_weekDAY2 = "";
 			_iconDAY2 = "";
-			_day_of_weekDAY2 = "";
 			_day_of_weekDAY3 = "";
 			_conditionDAY2 = "";
 			_iconDAY3 = "";
@@ -127,9 +123,7 @@ namespace Cybevel.WeatherAPI
 			_lowTOMORROW = 0.00;
 			_highTOMORROW = 0.00;
 			_lowDAY2 = 0.00;
-			_iconDAY2 = "";
 			_lowDAY3 = 0.00;
-			_iconDAY3 = "";
 			_highDAY2 = 0.00;
 			_highDAY3 = 0.00;
 			_temp_f = 0.00;
@@ -154,7 +148,6 @@ namespace Cybevel.WeatherAPI
 			_day_of_weekTOMORROW = "";
 			_day_of_weekDAY2 = "";
 			_iconDAY2 = "";
-			_day_of_weekDAY2 = "";
 			_day_of_weekDAY3 = "";
 			_conditionDAY2 = "";
 			_iconDAY3 = "";
@@ -168,9 +161,7 @@ namespace Cybevel.WeatherAPI
 			_lowTOMORROW = 0.00;
 			_highTOMORROW = 0.00;
 			_lowDAY2 = 0.00;
-			_iconDAY2 = "";
 			_lowDAY3 = 0.00;
-			_iconDAY3 = "";
 			_highDAY2 = 0.00;
 			_highDAY3 = 0.00;
 			_temp_f = 0.00;
