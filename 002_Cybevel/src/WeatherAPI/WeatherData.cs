@@ -439,8 +439,7 @@ namespace Cybevel.WeatherAPI
 				System.IO.StreamReader str = new System.IO.StreamReader(path);
 				try
 				{
-					WeatherData d = (WeatherData)ser.Deserialize(str);
-					return d;
+					return (WeatherData)ser.Deserialize(str);
 				}
 				finally
 				{
