@@ -248,8 +248,7 @@ namespace MyAlarmClock {
 							alarmMedia.Add(media.InnerText);
 						}
 						
-						Alarm tempAlarm = new Alarm(alarmName, alarmEvent, alarmMedia, loopMedia, showWeatherForecast, alarmEnabled);
-						tempAlarmsList.Add(tempAlarm);
+						tempAlarmsList.Add(new Alarm(alarmName, alarmEvent, alarmMedia, loopMedia, showWeatherForecast, alarmEnabled));
 					}
 
 					// Replaced only after every alarm parsed, so a bad alarm keeps the previous
