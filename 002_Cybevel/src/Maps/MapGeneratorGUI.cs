@@ -10,10 +10,10 @@ namespace Cybevel.Maps
 	{
 		GoogleMapGenerator.Map Map;
 
-		public MapGeneratorGUI(GoogleMapGenerator.Map _Map)
+		public MapGeneratorGUI(GoogleMapGenerator.Map map)
 		{
 			InitializeComponent();
-			Map = _Map;
+			Map = map;
 
 			// Setting SelectedObject raises SelectedObjectsChanged, whose handler renders the
 			// first map page.
