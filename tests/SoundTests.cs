@@ -28,6 +28,27 @@ public class SoundTests
     }
 
     [Fact]
+    public void EditPreviewEndsWhenTheDialogIsCancelled()
+    {
+        string sound = Ui.NewSound();
+        Ui.NewSettings(Ui.SettingsXml("h24", "", Ui.AlarmXml("Gym", "07:15:00", "Monday", false, sound)));
+        int playing = -1;
+        Ui.RunProgram(main =>
+        {
+            Ui.When<EditAlarm>(dialog =>
+            {
+                Ui.Click(dialog, "buttonPlay");
+                playing = Ui.Players(sound).Count;
+                Ui.Click(dialog, "buttonCancel");
+            });
+            Ui.Select(Ui.Items(main).Single());
+            Ui.Command(main, "Edit");
+            Assert.Empty(Ui.Players(sound));
+        });
+        Assert.Equal(1, playing);
+    }
+
+    [Fact]
     public void SnoozeStopsTheSoundAndItStartsAgainAtZero()
     {
         string sound = Ui.NewSound();

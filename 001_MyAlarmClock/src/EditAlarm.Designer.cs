@@ -352,6 +352,7 @@ namespace MyAlarmClock
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Edit Alarm";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EditAlarm_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 
